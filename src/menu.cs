@@ -319,8 +319,9 @@ public class menu : MonoBehaviour
 		GUI.Box(new Rect(0f, 0f, (float)(Screen.width), (float)(Screen.height) * 0.1f), " ");
 		// The cog sits 10 px from the group's right edge, at x = 0.9w - 10. With w = 1000 and the
 		// bar closed at -850, it lands at screen x 40. The square uses the width for both sides.
-		// The Menu key toggles the bar the same way.
-		if (GUI.Button(new Rect((float)(Screen.width) * 0.9f - 10f, 10f, (float)(Screen.width) * 0.1f, (float)(Screen.width) * 0.1f), cog) || Input.GetKeyUp(KeyCode.Menu))
+		// The Menu key toggles the bar the same way, read on the repaint event alone so that it
+		// flips once a frame.
+		if (GUI.Button(new Rect((float)(Screen.width) * 0.9f - 10f, 10f, (float)(Screen.width) * 0.1f, (float)(Screen.width) * 0.1f), cog) || (Input.GetKeyUp(KeyCode.Menu) && Event.current.type == EventType.Repaint))
 		{
 			open = !open;
 		}

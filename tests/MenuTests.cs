@@ -14,7 +14,7 @@ public class MenuTests : SceneTest {
 	}
 
 	[Fact]
-	public void CogSlidesTheBarOpenAndTheMenuKeyClosesItWhileOpenTapsLaunchNothing () {
+	public void CogSlidesTheBarOpenAndTheMenuKeyTogglesItWhileOpenTapsLaunchNothing () {
 		Run(Cog, "wait 0.5");
 		Assert.StartsWith("Box (x:-280.00, y:64.00", Bar());
 		Run("wait 0.5");
@@ -25,6 +25,8 @@ public class MenuTests : SceneTest {
 		Assert.DoesNotContain(Printed(), line => line.Contains(" plays "));
 		Run("key Menu", "wait 1");
 		Assert.StartsWith("Box (x:-680.00, y:64.00", Bar());
+		Run("key Menu", "wait 1");
+		Assert.StartsWith("Box (x:-80.00, y:64.00", Bar());
 	}
 
 	[Fact]

@@ -75,8 +75,12 @@ namespace UnityEngine {
 					StartCoroutine(routine.owner, routine.steps);
 				}
 			CallStarted("LateUpdate");
-			controls.Clear();
-			CallStarted("OnGUI");
+			// OnGUI runs once per event: a layout pass, which here also takes the frame's tap, then a repaint.
+			foreach (var type in new[] { EventType.Layout, EventType.Repaint }) {
+				Event.current.type = type;
+				controls.Clear();
+				CallStarted("OnGUI");
+			}
 			foreach (var go in doomed)
 				Remove(go);
 			doomed.Clear();

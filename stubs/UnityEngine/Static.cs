@@ -35,6 +35,14 @@ namespace UnityEngine {
 		}
 	}
 
+	public enum EventType { Layout, Repaint }
+
+	/// <summary>The GUI event that the current OnGUI call handles.</summary>
+	public class Event {
+		public static Event current { get; } = new Event();
+		public EventType type;
+	}
+
 	public static class Application {
 		/// <summary>Set by Quit; the program that drives the frames stops when it sees it.</summary>
 		public static bool quitRequested { get; internal set; }
@@ -115,7 +123,7 @@ namespace UnityEngine {
 		}
 
 		static bool Hit (Rect onScreen) {
-			if (Player.tap == null || !onScreen.Contains(Player.tap.Value))
+			if (Player.tap == null || Event.current.type == EventType.Repaint || !onScreen.Contains(Player.tap.Value))
 				return false;
 			Player.tap = null;
 			return true;
